@@ -17,17 +17,16 @@ namespace OSDTool.Tests
             while (!File.Exists(Path.Combine(repo, "stubs", "msiexec.exe")))
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));
             string install = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Install.exe");
-            var start = new ProcessStartInfo("sh", "-c '" + prefix + "mono \"" + install + "\"'")
+            var start = new ProcessStartInfo("sh", "-c '" + prefix + "mono \"" + install + "\" 2>&1'")
             {
                 WorkingDirectory = folder,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
-                RedirectStandardError = true,
             };
             start.EnvironmentVariables["PATH"] = Path.Combine(repo, "stubs") + ":" + start.EnvironmentVariables["PATH"];
             using (Process proc = Process.Start(start))
             {
-                string output = proc.StandardOutput.ReadToEnd() + proc.StandardError.ReadToEnd();
+                string output = proc.StandardOutput.ReadToEnd();
                 proc.WaitForExit();
                 Directory.Delete(folder, true);
                 return (proc.ExitCode, output);
