@@ -17,7 +17,7 @@ namespace OSDTool.Tests
             while (!File.Exists(Path.Combine(repo, "stubs", "msiexec.exe")))
                 repo = Path.GetDirectoryName(repo.TrimEnd('/'));
             string install = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Install.exe");
-            var start = new ProcessStartInfo("sh", "-c '" + prefix + "mono \"" + install + "\" 2>&1'")
+            var start = new ProcessStartInfo("sh", "-c '" + prefix + "mono \"$0\" 2>&1' \"" + install + "\"")
             {
                 WorkingDirectory = folder,
                 UseShellExecute = false,
